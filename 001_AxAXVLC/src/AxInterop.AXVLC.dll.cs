@@ -794,4 +794,60 @@ namespace AxAXVLC
     /// flag.
     /// </summary>
     public delegate void DVLCEvents_MediaPlayerPausableChangedEventHandler(object sender, DVLCEvents_MediaPlayerPausableChangedEvent e);
+    
+    /// <summary>
+    /// Argument of MediaPlayerTimeChanged: the time the COM object reported.
+    /// </summary>
+    public class DVLCEvents_MediaPlayerTimeChangedEvent
+    {
+        
+        public int time;
+        
+        public DVLCEvents_MediaPlayerTimeChangedEvent(int time)
+        {
+            this.time = time;
+        }
+    }
+    
+    /// <summary>
+    /// Argument of MediaPlayerPositionChanged: the position the COM object reported.
+    /// </summary>
+    public class DVLCEvents_MediaPlayerPositionChangedEvent
+    {
+        
+        public int position;
+        
+        public DVLCEvents_MediaPlayerPositionChangedEvent(int position)
+        {
+            this.position = position;
+        }
+    }
+    
+    /// <summary>
+    /// Argument of MediaPlayerSeekableChanged: whether the media can now be sought.
+    /// </summary>
+    public class DVLCEvents_MediaPlayerSeekableChangedEvent
+    {
+        
+        public bool seekable;
+        
+        public DVLCEvents_MediaPlayerSeekableChangedEvent(bool seekable)
+        {
+            this.seekable = seekable;
+        }
+    }
+    
+    /// <summary>
+    /// Argument of MediaPlayerPausableChanged: whether the media can now be paused.
+    /// </summary>
+    public class DVLCEvents_MediaPlayerPausableChangedEvent
+    {
+        
+        public bool pausable;
+        
+        public DVLCEvents_MediaPlayerPausableChangedEvent(bool pausable)
+        {
+            this.pausable = pausable;
+        }
+    }
 }

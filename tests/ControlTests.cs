@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using AxAXVLC;
+using Xunit;
+
+public class ControlTests
+{
+    static void AssertNoPlayer(string name, string kind, Action use)
+    {
+        var e = Assert.Throws<AxHost.InvalidActiveXStateException>(use);
+        Assert.Contains(name, e.ToString());
+        Assert.Contains(kind, e.ToString(), StringComparison.OrdinalIgnoreCase);
+    }
+
+    [Fact]
+    public void WrappedPropertiesThrowWhileNoPlayerExists()
+    {
+        var control = new AxVLCPlugin2();
+        AssertNoPlayer("AutoLoop", "Get", () => _ = control.AutoLoop);
+        AssertNoPlayer("AutoPlay", "Get", () => _ = control.AutoPlay);
+        AssertNoPlayer("BaseURL", "Get", () => _ = control.BaseURL);
+        AssertNoPlayer("StartTime", "Get", () => _ = control.StartTime);
+        AssertNoPlayer("MRL", "Get", () => _ = control.MRL);
+        AssertNoPlayer("VersionInfo", "Get", () => _ = control.VersionInfo);
+        AssertNoPlayer("CtlVisible", "Get", () => _ = control.CtlVisible);
+        AssertNoPlayer("Volume", "Get", () => _ = control.Volume);
+        AssertNoPlayer("Toolbar", "Get", () => _ = control.Toolbar);
+        AssertNoPlayer("audio", "Get", () => _ = control.audio);
+        AssertNoPlayer("input", "Get", () => _ = control.input);
+        AssertNoPlayer("playlist", "Get", () => _ = control.playlist);
+        AssertNoPlayer("subtitle", "Get", () => _ = control.subtitle);
+        AssertNoPlayer("video", "Get", () => _ = control.video);
+
+        AssertNoPlayer("AutoLoop", "Set", () => control.AutoLoop = true);
+        AssertNoPlayer("AutoPlay", "Set", () => control.AutoPlay = true);
+        AssertNoPlayer("BaseURL", "Set", () => control.BaseURL = "file:///media/");
+        AssertNoPlayer("StartTime", "Set", () => control.StartTime = 5);
+        AssertNoPlayer("MRL", "Set", () => control.MRL = "clip.mp4");
+        AssertNoPlayer("CtlVisible", "Set", () => control.CtlVisible = true);
+        AssertNoPlayer("Volume", "Set", () => control.Volume = 50);
+        AssertNoPlayer("Toolbar", "Set", () => control.Toolbar = true);
+    }
+
+    [Fact]
+    public void PlayerCallbacksRaiseTheMatchingEventsWithTheControlAsSender()
+    {
+        var control = new AxVLCPlugin2();
+        var raised = new List<string>();
+        EventHandler plain(string name) => (sender, e) => { Assert.Same(control, sender); raised.Add(name); };
+        control.play += plain("play");
+        control.pause += plain("pause");
+        control.stop += plain("stop");
+        control.MediaPlayerNothingSpecial += plain("NothingSpecial");
+        control.MediaPlayerOpening += plain("Opening");
+        control.MediaPlayerBuffering += plain("Buffering");
+        control.MediaPlayerPlaying += plain("Playing");
+        control.MediaPlayerPaused += plain("Paused");
+        control.MediaPlayerForward += plain("Forward");
+        control.MediaPlayerBackward += plain("Backward");
+        control.MediaPlayerEncounteredError += plain("EncounteredError");
+        control.MediaPlayerEndReached += plain("EndReached");
+        control.MediaPlayerStopped += plain("Stopped");
+        control.MediaPlayerTimeChanged += (sender, e) => { Assert.Same(control, sender); raised.Add("Time " + e.time); };
+        control.MediaPlayerPositionChanged += (sender, e) => { Assert.Same(control, sender); raised.Add("Position " + e.position); };
+        control.MediaPlayerSeekableChanged += (sender, e) => { Assert.Same(control, sender); raised.Add("Seekable " + e.seekable); };
+        control.MediaPlayerPausableChanged += (sender, e) => { Assert.Same(control, sender); raised.Add("Pausable " + e.pausable); };
+
+        AXVLC.DVLCEvents player = new AxVLCPlugin2EventMulticaster(control);
+        player.play();
+        player.pause();
+        player.stop();
+        player.MediaPlayerNothingSpecial();
+        player.MediaPlayerOpening();
+        player.MediaPlayerBuffering();
+        player.MediaPlayerPlaying();
+        player.MediaPlayerPaused();
+        player.MediaPlayerForward();
+        player.MediaPlayerBackward();
+        player.MediaPlayerEncounteredError();
+        player.MediaPlayerEndReached();
+        player.MediaPlayerStopped();
+        player.MediaPlayerTimeChanged(1500);
+        player.MediaPlayerPositionChanged(42);
+        player.MediaPlayerSeekableChanged(true);
+        player.MediaPlayerPausableChanged(false);
+
+        Assert.Equal(new[] { "play", "pause", "stop", "NothingSpecial", "Opening", "Buffering", "Playing",
+            "Paused", "Forward", "Backward", "EncounteredError", "EndReached", "Stopped",
+            "Time 1500", "Position 42", "Seekable True", "Pausable False" }, raised);
+    }
+
+    [Fact]
+    public void CallbacksWithNoSubscriberDoNothing()
+    {
+        var player = new AxVLCPlugin2EventMulticaster(new AxVLCPlugin2());
+        player.MediaPlayerPlaying();
+        player.MediaPlayerTimeChanged(1500);
+    }
+}
