@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using AxAXVLC;
 using Xunit;
@@ -96,5 +98,46 @@ public class ControlTests
         var player = new AxVLCPlugin2EventMulticaster(new AxVLCPlugin2());
         player.MediaPlayerPlaying();
         player.MediaPlayerTimeChanged(1500);
+    }
+
+    [Fact]
+    public void PropertiesForwardToThePlayerOnceAttachInterfacesHasRun()
+    {
+        var control = new AxVLCPlugin2();
+        var player = new AXVLC.PlayerStandIn();
+        // The host's part that Mono's AxHost lacks: the created player object, then the control's own cast.
+        typeof(AxHost).GetField("instance", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, player);
+        typeof(AxVLCPlugin2).GetMethod("AttachInterfaces", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, null);
+
+        // Two rounds of flags, so that each flag has its own pair of values and no two can be mixed up.
+        foreach (var (loop, play, visible, toolbar) in new[] { (true, false, true, false), (false, true, true, false) })
+        {
+            control.AutoLoop = loop;
+            control.AutoPlay = play;
+            control.CtlVisible = visible;
+            control.Toolbar = toolbar;
+            Assert.Equal((loop, play, visible, toolbar), (player.AutoLoop, player.AutoPlay, player.Visible, player.Toolbar));
+            Assert.Equal((loop, play, visible, toolbar), (control.AutoLoop, control.AutoPlay, control.CtlVisible, control.Toolbar));
+        }
+        control.BaseURL = "file:///media/";
+        control.StartTime = 12;
+        control.MRL = "clip.mp4";
+        control.Volume = 70;
+        Assert.Equal(("file:///media/", 12, "clip.mp4", 70), (player.BaseURL, player.StartTime, player.MRL, player.Volume));
+        Assert.Equal(("file:///media/", 12, "clip.mp4", 70), (control.BaseURL, control.StartTime, control.MRL, control.Volume));
+        Assert.Equal(player.VersionInfo, control.VersionInfo);
+        Assert.Same(player.audio, control.audio);
+        Assert.Same(player.input, control.input);
+        Assert.Same(player.playlist, control.playlist);
+        Assert.Same(player.subtitle, control.subtitle);
+        Assert.Same(player.video, control.video);
+    }
+
+    [Fact]
+    public void BackColorKeepsTheColourSetWhileNoPlayerExists()
+    {
+        var control = new AxVLCPlugin2();
+        control.BackColor = Color.DarkBlue;
+        Assert.Equal(Color.DarkBlue, control.BackColor);
     }
 }
