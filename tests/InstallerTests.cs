@@ -75,4 +75,24 @@ public class InstallerTests : IDisposable
         Assert.False(File.Exists(@"C:\DsoFile\dsofile.dll"));
         Assert.False(File.Exists(@"C:\Program Files\VideoLAN\VLC\libvlc.dll"));
     }
+
+    [Fact]
+    public void APlayerKeyWithNoInstallDirCountsAsNoPlayer()
+    {
+        Registry.LocalMachine.CreateSubKey(PlayerKey).Close();
+
+        Install();
+
+        Assert.Equal("libvlc.dll", File.ReadAllText(@"C:\Program Files\VideoLAN\VLC\libvlc.dll"));
+    }
+
+    [Fact]
+    public void AFailedCopyFailsTheInstall()
+    {
+        // Under Mono the DsoFile target with its trailing backslash is a name of its own: a file
+        // there makes creating the folder, and so the copy, fail.
+        File.WriteAllText(@"C:\DsoFile\", "");
+
+        Assert.Throws<InstallException>(() => Install());
+    }
 }

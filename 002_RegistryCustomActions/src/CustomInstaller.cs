@@ -36,7 +36,7 @@ namespace RegistryCustomActions
                 //search vlc
                 using (RegistryKey vlcsearch = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\VideoLAN\VLC"))
                 {
-                    if (vlcsearch != null)
+                    if (vlcsearch != null && vlcsearch.GetValue("InstallDir") != null)
                     {
                         vlcPath = vlcsearch.GetValue("InstallDir").ToString();
                         vlcdirectory = new DirectoryInfo(vlcPath);
@@ -49,7 +49,8 @@ namespace RegistryCustomActions
                 {
                     dsoFilepath.Create();
                     //Instalamos el dsoFile
-                    CopyDirectory(GacPath + @"\DsoFile", @"C:\DsoFile\", true);
+                    if (!CopyDirectory(GacPath + @"\DsoFile", @"C:\DsoFile\", true))
+                        throw new InstallException("Could not copy " + GacPath + @"\DsoFile");
 
                 }
 
@@ -62,7 +63,8 @@ namespace RegistryCustomActions
                     System.IO.DirectoryInfo dvlc = new System.IO.DirectoryInfo(@"C:\Program Files\VideoLAN\VLC");
                     if (!dvlc.Exists)
                         dvlc.Create();
-                    CopyDirectory(GacPath + @"\VideoLAN\VLC", @"C:\Program Files\VideoLAN\VLC", true);
+                    if (!CopyDirectory(GacPath + @"\VideoLAN\VLC", @"C:\Program Files\VideoLAN\VLC", true))
+                        throw new InstallException("Could not copy " + GacPath + @"\VideoLAN\VLC");
                 }
             }
             catch (FormatException ex)
@@ -81,6 +83,7 @@ namespace RegistryCustomActions
 
                 if (Directory.Exists(SourcePath))
                 {
+                    ret = true;
                     if (Directory.Exists(DestinationPath) == false)
                         Directory.CreateDirectory(DestinationPath);
 
@@ -97,7 +100,6 @@ namespace RegistryCustomActions
                             ret = false;
                     }
                 }
-                ret = true;
             }
             catch (Exception)
             {
