@@ -17,7 +17,7 @@ namespace RegistryCustomActions
         {
             base.Install(stateSaver);
 
-            string AssemblyPath, GacPath, DestinationPath, CopyPath;
+            string AssemblyPath, InstallPath, DestinationPath, CopyPath;
             //vlc path
             string vlcPath;
             vlcPath = null;
@@ -26,7 +26,7 @@ namespace RegistryCustomActions
                 //Ubicación del ensamblado
                 AssemblyPath = Context.Parameters["assemblypath"];
                 //Directorio de instalacion del producto (Ruta donde se esta    instalando)
-                GacPath = AssemblyPath.Substring(0, AssemblyPath.LastIndexOf('\\'));
+                InstallPath = AssemblyPath.Substring(0, AssemblyPath.LastIndexOf('\\'));
                 CopyPath = AssemblyPath.Substring(0, AssemblyPath.LastIndexOf('\\'));
                 //Ruta a instalar
                 DestinationPath = CopyPath.Substring(CopyPath.LastIndexOf('\\') + 1);
@@ -49,8 +49,8 @@ namespace RegistryCustomActions
                 {
                     dsoFilepath.Create();
                     //Instalamos el dsoFile
-                    if (!CopyDirectory(GacPath + @"\DsoFile", @"C:\DsoFile\", true))
-                        throw new InstallException("Could not copy " + GacPath + @"\DsoFile");
+                    if (!CopyDirectory(InstallPath + @"\DsoFile", @"C:\DsoFile\", true))
+                        throw new InstallException("Could not copy " + InstallPath + @"\DsoFile");
 
                 }
 
@@ -63,8 +63,8 @@ namespace RegistryCustomActions
                     System.IO.DirectoryInfo dvlc = new System.IO.DirectoryInfo(@"C:\Program Files\VideoLAN\VLC");
                     if (!dvlc.Exists)
                         dvlc.Create();
-                    if (!CopyDirectory(GacPath + @"\VideoLAN\VLC", @"C:\Program Files\VideoLAN\VLC", true))
-                        throw new InstallException("Could not copy " + GacPath + @"\VideoLAN\VLC");
+                    if (!CopyDirectory(InstallPath + @"\VideoLAN\VLC", @"C:\Program Files\VideoLAN\VLC", true))
+                        throw new InstallException("Could not copy " + InstallPath + @"\VideoLAN\VLC");
                 }
             }
             catch (FormatException ex)
