@@ -17,7 +17,7 @@ namespace RegistryCustomActions
         {
             base.Install(stateSaver);
 
-            string AssemblyPath, InstallPath, DestinationPath, CopyPath;
+            string AssemblyPath, InstallPath;
             //vlc path
             string vlcPath;
             vlcPath = null;
@@ -27,9 +27,6 @@ namespace RegistryCustomActions
                 AssemblyPath = Context.Parameters["assemblypath"];
                 //Directorio de instalacion del producto (Ruta donde se esta    instalando)
                 InstallPath = AssemblyPath.Substring(0, AssemblyPath.LastIndexOf('\\'));
-                CopyPath = AssemblyPath.Substring(0, AssemblyPath.LastIndexOf('\\'));
-                //Ruta a instalar
-                DestinationPath = CopyPath.Substring(CopyPath.LastIndexOf('\\') + 1);
 
                 DirectoryInfo vlcdirectory = null;
 
@@ -67,9 +64,8 @@ namespace RegistryCustomActions
                         throw new InstallException("Could not copy " + InstallPath + @"\VideoLAN\VLC");
                 }
             }
-            catch (FormatException ex)
+            catch (FormatException)
             {
-                string msj = ex.Message;
             }
         }
 
